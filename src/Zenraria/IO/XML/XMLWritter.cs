@@ -165,7 +165,6 @@ namespace Zenraria.IO.XML
 		public void SetElementWithAttribute( string elementName, string elementValue, string attributeName, string attributeValue )
 		{
 			_write.WriteStartElement( elementName );	// <elementName>
-			_write.WriteValue( elementValue );			// elementValue
 
 			// 属性が有効な値なら属性を記入
 			if( !(string.IsNullOrEmpty( attributeName )) && !(string.IsNullOrEmpty( attributeValue )) )
@@ -173,6 +172,7 @@ namespace Zenraria.IO.XML
 				_write.WriteAttributeString( attributeName, attributeValue );
 			}
 
+			_write.WriteValue( elementValue );			// elementValue
 			_write.WriteEndElement();					// </elementName>
 		}
 

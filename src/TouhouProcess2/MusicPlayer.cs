@@ -118,6 +118,7 @@ namespace TouhouProcess2
 			// Only title, character select and battle have entries in musicList. For other scenes
 			// the path and volume from the previous call are kept.
 			if( sceneCode > 2 ) { return; }
+			_playStage = string.Empty; // ステージの曲でなければ空
 			
 			int slaceCount = 0;
 			int stageCode = 0;
@@ -152,6 +153,7 @@ namespace TouhouProcess2
 					// The stage number picks a second entry in the same array. Only Single and
 					// Random are handled there, so any other rule leaves the path empty.
 					stageCode = SoundData.ConvertMusicTypeToStageCode( stage );
+					_playStage = ( ( SoundData.MusicType )stageCode ).ToString();
 
 					switch( musicList[stageCode].rule )
 					{

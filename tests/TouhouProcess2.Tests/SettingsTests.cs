@@ -45,7 +45,7 @@ namespace TouhouProcess2.Tests
 
 			// No music files are beside the tests, so each name is marked as not found.
 			string[] lines = output.ToString().Split( new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries );
-			Assert.Equal( new[] { "(未発見)title.mp3\t50\t", "(未発見)stage01.mp3\t50\t" }, lines );
+			Assert.Equal( new[] { "(未発見)title.mp3\t50\t", "(未発見)stage01.mp3\t50\t魔法の森" }, lines );
 		}
 
 		[Fact]

@@ -27,7 +27,8 @@ namespace Zenraria.IO
 		public bool Exist( string file )
 		{
 			bool exist = false;
-			exist = System.IO.File.Exists( file );
+			// A backslash is a separator, as on Windows, where the settings' paths come from.
+			exist = System.IO.File.Exists( file.Replace( '\\', System.IO.Path.DirectorySeparatorChar ) );
 			return exist;
 		}
 	}

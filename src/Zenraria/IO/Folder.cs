@@ -13,7 +13,8 @@ namespace Zenraria.IO
 		{
 			if( folderPath == string.Empty || folderPath == null ) { return; }
 
-			System.IO.DirectoryInfo dir = new System.IO.DirectoryInfo( folderPath );
+			// A backslash is a separator, as on Windows, where the settings' paths come from.
+			System.IO.DirectoryInfo dir = new System.IO.DirectoryInfo( folderPath.Replace( '\\', System.IO.Path.DirectorySeparatorChar ) );
 			if( !dir.Exists ) { return; }
 
 			foreach( System.IO.FileInfo fi in dir.GetFiles() )

@@ -128,24 +128,30 @@ namespace Zenraria.IO.XML
 			// Every query reopens the file and scans forward from the start, so queries cost a
 			// full read and keep no position between calls.
 			XmlReader reader = OpenXMLFile( path );
-			if( reader != null )
+			// A file that is not well-formed throws while it is read; the file is closed all the same.
+			try
 			{
-				foreach( string s in stratum )
+				if( reader != null )
 				{
-					// Each step searches forward for the next element with that name, at any
-					// depth. If a step is not found the reader reaches the end of the file.
-					MoveToElemnt( reader, s );
-				}
-				MoveToElemnt( reader, factor );
-				if( reader.HasAttributes )
-				{
-					// Only the first attribute is read, whatever its name, so the attribute
-					// argument is not used.
-					value = reader.GetAttribute( 0 );
+					foreach( string s in stratum )
+					{
+						// Each step searches forward for the next element with that name, at any
+						// depth. If a step is not found the reader reaches the end of the file.
+						MoveToElemnt( reader, s );
+					}
+					MoveToElemnt( reader, factor );
+					if( reader.HasAttributes )
+					{
+						// Only the first attribute is read, whatever its name, so the attribute
+						// argument is not used.
+						value = reader.GetAttribute( 0 );
+					}
 				}
 			}
-
-			CloseXMLFile( reader );
+			finally
+			{
+				CloseXMLFile( reader );
+			}
 			return value;
 		}
 
@@ -164,17 +170,22 @@ namespace Zenraria.IO.XML
 			if( !(_isOpen) ) { return null; }
 
 			XmlReader reader = OpenXMLFile( path );
-			if( reader != null )
+			try
 			{
-				foreach( string s in stratum )
+				if( reader != null )
 				{
-					MoveToElemnt( reader, s );
+					foreach( string s in stratum )
+					{
+						MoveToElemnt( reader, s );
+					}
+					MoveToElemnt( reader, factor );
+					value = reader.ReadString();
 				}
-				MoveToElemnt( reader, factor );
-				value = reader.ReadString();
 			}
-
-			CloseXMLFile( reader );
+			finally
+			{
+				CloseXMLFile( reader );
+			}
 			return value;
 		}
 

@@ -46,8 +46,9 @@ namespace Zenraria.IO.XML
 		/// <summary>デストラクタ</summary>
 		~XMLWritter()
 		{
-			// The finalizer runs on the GC thread, so the XmlTextWriter it closes may already have
-			// been finalized.
+			// The finalizer runs on the GC thread, where the XmlTextWriter's file may already have
+			// been finalized and closed, so it writes nothing: only Dispose finishes the file.
+			_write = null;
 			Dispose();
 		}
 
@@ -55,8 +56,8 @@ namespace Zenraria.IO.XML
 
 		public void Dispose()
 		{
-			// A writer that failed to open leaves _write null, so Dispose only suppresses
-			// finalization.
+			// A writer that failed to open, or is being finalized, leaves _write null, so Dispose
+			// only suppresses finalization.
 			if( _write != null && !_isClose )
 			{
 				// UnSetTag decrements _tagCount while the loop compares against it. Only about
@@ -141,8 +142,9 @@ namespace Zenraria.IO.XML
 		// 引数のタグを属性付きで開く
 		public void SetTagWithAttribute( string tagName, string attributeName, string attributeValue )
 		{
-			// After Close this call does nothing, but SetElement has no such check.
-			if( _isClose ) { return; }
+			// After Close, or when the file did not open, this call does nothing. SetElement skips
+			// only the latter.
+			if( _isClose || _write == null ) { return; }
 
 			_write.WriteStartElement( tagName );
 			// The attribute is written only when both its name and value are non-empty.
@@ -156,6 +158,7 @@ namespace Zenraria.IO.XML
 		/// <summary>要素の書き込み</summary>
 		public void SetElement( string elementName, string elementValue )
 		{
+			if( _write == null ) { return; }
 			_write.WriteStartElement( elementName );	// <elementName>
 			_write.WriteValue( elementValue );			// elementValue
 			_write.WriteEndElement();					// </elementName>
@@ -164,6 +167,7 @@ namespace Zenraria.IO.XML
 		/// <summary>要素の書き込み（属性も一緒に）</summary>
 		public void SetElementWithAttribute( string elementName, string elementValue, string attributeName, string attributeValue )
 		{
+			if( _write == null ) { return; }
 			_write.WriteStartElement( elementName );	// <elementName>
 
 			// 属性が有効な値なら属性を記入

@@ -152,7 +152,7 @@ namespace TouhouProcess2
 					stageCode = 0;
 					// The stage number picks a second entry in the same array. Only Single and
 					// Random are handled there, so any other rule leaves the path empty.
-					stageCode = SoundData.ConvertMusicTypeToStageCode( stage );
+					stageCode = SoundData.ConvertStageCodeToMusicType( stage );
 					_playStage = ( ( SoundData.MusicType )stageCode ).ToString();
 
 					switch( musicList[stageCode].rule )

@@ -70,11 +70,11 @@ namespace TouhouProcess2
         private string _path = "未設定";
 
         /// <summary>
-        /// Maps a game stage code to a MusicType slot index, despite the method name. Codes are
+        /// Maps a game stage code to a MusicType slot index. Codes are
         /// sparse (0-5, 10-18, 30-34); any other code returns 0, which is the タイトル slot, so an
         /// unknown stage is indistinguishable from the title track.
         /// </summary>
-        public static int ConvertMusicTypeToStageCode(uint stage)
+        public static int ConvertStageCodeToMusicType(uint stage)
         {
             int ret=0;
             switch(stage)

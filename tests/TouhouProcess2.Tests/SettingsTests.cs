@@ -134,11 +134,11 @@ namespace TouhouProcess2.Tests
 		[Fact]
 		public void StageCodeMapsToItsMusicType()
 		{
-			Assert.Equal( ( int )SoundData.MusicType.魔法の森, SoundData.ConvertMusicTypeToStageCode( 1 ) );
+			Assert.Equal( ( int )SoundData.MusicType.魔法の森, SoundData.ConvertStageCodeToMusicType( 1 ) );
 			// 12 and 13 are the reverse of the enum's order.
-			Assert.Equal( ( int )SoundData.MusicType.時計台, SoundData.ConvertMusicTypeToStageCode( 12 ) );
-			Assert.Equal( ( int )SoundData.MusicType.人形の森, SoundData.ConvertMusicTypeToStageCode( 13 ) );
-			Assert.Equal( ( int )SoundData.MusicType.タイトル, SoundData.ConvertMusicTypeToStageCode( 99 ) );
+			Assert.Equal( ( int )SoundData.MusicType.時計台, SoundData.ConvertStageCodeToMusicType( 12 ) );
+			Assert.Equal( ( int )SoundData.MusicType.人形の森, SoundData.ConvertStageCodeToMusicType( 13 ) );
+			Assert.Equal( ( int )SoundData.MusicType.タイトル, SoundData.ConvertStageCodeToMusicType( 99 ) );
 		}
 
 		#endregion テスト

@@ -219,7 +219,7 @@ namespace TouhouProcess2
 			if( !( string.IsNullOrEmpty( folderPath ) ) )
 			{
 				_folder.GetFolderInFileList( folderPath, fileAll );
-				_folder.SiftException( fileAll, fileChoice, ".mp3", ".wav" );
+				_folder.SiftExtension( fileAll, fileChoice, ".mp3", ".wav" );
 				fileName = GetRandomFilePath( folderPath, fileChoice );
 			}
 

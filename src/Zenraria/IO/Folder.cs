@@ -27,20 +27,20 @@ namespace Zenraria.IO
 		/// Copies entries whose extension matches any of the given ones, ignoring case. The list is
 		/// scanned once per extension, so a repeated extension adds the same names twice.
 		/// </summary>
-		public void SiftException( List<string> list, List<string> insert, params string[] exceptions )
+		public void SiftExtension( List<string> list, List<string> insert, params string[] extensions )
 		{
-			foreach( string c in exceptions )
+			foreach( string c in extensions )
 			{
-				SiftException( c, list, insert );
+				SiftExtension( c, list, insert );
 			}
 		}
 
-		private void SiftException( string exception, List<string> list, List<string> insert )
+		private void SiftExtension( string extension, List<string> list, List<string> insert )
 		{
 			foreach( string s in list )
 			{
 				string ext = System.IO.Path.GetExtension( s );
-				if( ext.ToLower() == exception.ToLower() )
+				if( ext.ToLower() == extension.ToLower() )
 				{
 					insert.Add( s );
 				}

@@ -117,10 +117,10 @@ namespace TouhouProcess2
 			int sceneCode = ( int )scene;
 			// Only title, character select and battle have entries in musicList. For other scenes
 			// the path and volume from the previous call are kept.
-			if( sceneCode > 2 ) { return; }
+			if( scene > PlayScene.Buttle ) { return; }
 			_playStage = string.Empty; // ステージの曲でなければ空
 			
-			int slaceCount = 0;
+			int slashIndex = 0;
 			int stageCode = 0;
 
 			switch( musicList[sceneCode].rule )
@@ -132,8 +132,8 @@ namespace TouhouProcess2
 					_playFileVolume = musicList[sceneCode].volume;
 					// For "C:\\m\\a.mp3" this gives 4, so the name is "a.mp3". A path with no
 					// backslash gives -1 and keeps the whole string.
-					slaceCount = path.LastIndexOf( '\\' );
-					_playFileName = path.Substring( slaceCount + 1 );
+					slashIndex = path.LastIndexOf( '\\' );
+					_playFileName = path.Substring( slashIndex + 1 );
 					break;
 				}
 
@@ -149,7 +149,6 @@ namespace TouhouProcess2
 				// ステージ
 				case SoundData.PlayRule.Stage:
 				{
-					stageCode = 0;
 					// The stage number picks a second entry in the same array. Only Single and
 					// Random are handled there, so any other rule leaves the path empty.
 					stageCode = SoundData.ConvertStageCodeToMusicType( stage );
@@ -162,8 +161,8 @@ namespace TouhouProcess2
 						{
 							path = musicList[stageCode].path;
 							_playFileVolume = musicList[stageCode].volume;
-							slaceCount = path.LastIndexOf( '\\' );
-							_playFileName = path.Substring( slaceCount + 1 );
+							slashIndex = path.LastIndexOf( '\\' );
+							_playFileName = path.Substring( slashIndex + 1 );
 							break;
 						}
 

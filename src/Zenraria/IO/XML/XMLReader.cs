@@ -137,9 +137,9 @@ namespace Zenraria.IO.XML
 					{
 						// Each step searches forward for the next element with that name, at any
 						// depth. If a step is not found the reader reaches the end of the file.
-						MoveToElemnt( reader, s );
+						MoveToElement( reader, s );
 					}
-					MoveToElemnt( reader, factor );
+					MoveToElement( reader, factor );
 					if( reader.HasAttributes )
 					{
 						// Only the first attribute is read, whatever its name, so the attribute
@@ -176,9 +176,9 @@ namespace Zenraria.IO.XML
 				{
 					foreach( string s in stratum )
 					{
-						MoveToElemnt( reader, s );
+						MoveToElement( reader, s );
 					}
-					MoveToElemnt( reader, factor );
+					MoveToElement( reader, factor );
 					value = reader.ReadString();
 				}
 			}
@@ -194,7 +194,7 @@ namespace Zenraria.IO.XML
 		#region プライベートメソッド
 
 		/// <summary>指定したファクター(要素)までReaderの読み取りを進める</summary>
-		private void MoveToElemnt( XmlReader reader, string factor )
+		private void MoveToElement( XmlReader reader, string factor )
 		{
 			while( _isOpen && reader.Read() )
 			{
